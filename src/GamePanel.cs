@@ -1,0 +1,1 @@
+using System;using System.Collections.Generic;using System.Text;using System.Windows.Forms;namespace Game2048 {class GamePanel : Panel {public GamePanel(){this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint, true);}} }
