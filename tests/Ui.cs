@@ -27,6 +27,6 @@ app.Default.Tiles=string.Concat(Enumerable.Range(0,16).Select(n=>grid[n%4*4+n/4]
 protected int[] Board(){Tile[,] tiles=Get<Tile[,]>("tiles");return Enumerable.Range(0,16).Select(n=>tiles[n%4,n/4]==null ? 0 : tiles[n%4,n/4].ValueOfCard).ToArray();}
 protected T Get<T>(string name){return (T)typeof(FormMain).GetField(name,BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);}
 protected string Text(string label){return Get<ToolStripStatusLabel>(label).Text;}
-protected List<string> Key(Keys key,DialogResult answer=DialogResult.Cancel){return Answer(answer,()=>typeof(Control).GetMethod("OnKeyUp",BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f,new object[]{new KeyEventArgs(key)}));}
+protected List<string> Key(Keys key){return Answer(DialogResult.Cancel,()=>typeof(Control).GetMethod("OnKeyUp",BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f,new object[]{new KeyEventArgs(key)}));}
 protected List<string> Click(string button,DialogResult answer=DialogResult.Cancel){return Answer(answer,Get<Button>(button).PerformClick);}
 }}
